@@ -107,6 +107,36 @@ namespace AUDIOCAPTURELib
         void SampleBuffer([MarshalAs(UnmanagedType.Struct)] ref object pBuffer);
     }
 
+    [ComImport, Guid("A311D14D-9EE5-4132-885B-BA6BAD10C476"), CoClass(typeof(AudioCaptureClass))]
+    public interface AudioCapture : _DAudioCapture, _DAudioCaptureEvents_Event
+    {
+    }
+
+    /// <summary>
+    /// Managed view of the source interface _DAudioCaptureEvents; the runtime hands attaching and
+    /// removing handlers to the event provider named here.
+    /// </summary>
+    [ComVisible(false), ComEventInterface(typeof(_DAudioCaptureEvents), typeof(_DAudioCaptureEvents_EventProvider))]
+    public interface _DAudioCaptureEvents_Event
+    {
+        event _DAudioCaptureEvents_SampleBufferEventHandler SampleBuffer;
+    }
+
+    [ComImport, Guid("6C909EE7-DB14-46BD-85B2-7EF8F0327509"), CoClass(typeof(WMVProfilesClass))]
+    public interface WMVProfiles : IWMVProfiles
+    {
+    }
+
+    [ComImport, Guid("83D2E15B-6E29-4DFD-A583-881DC326102B"), CoClass(typeof(AudioDevicesClass))]
+    public interface AudioDevices : IAudioDevices
+    {
+    }
+
+    [ComImport, Guid("95D56879-42C7-46B8-9401-E89079DE765A"), CoClass(typeof(AudioInputPinsClass))]
+    public interface AudioInputPins : IAudioInputPins
+    {
+    }
+
     [ComVisible(false)]
     public delegate void _DAudioCaptureEvents_SampleBufferEventHandler([MarshalAs(UnmanagedType.Struct)] ref object pBuffer);
 }

@@ -45,6 +45,57 @@ namespace AUDIOCAPTURELib {
     }
     
     /// <summary>
+    /// The runtime creates this provider, from the ComEventInterface attribute of
+    /// _DAudioCaptureEvents_Event, the first time a handler is attached to the control. Each handler
+    /// gets its own sink, advised on the control's connection point for _DAudioCaptureEvents.
+    /// </summary>
+    internal sealed class _DAudioCaptureEvents_EventProvider : _DAudioCaptureEvents_Event {
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+        
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+        
+        public _DAudioCaptureEvents_EventProvider(object pointContainer) {
+            this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(pointContainer));
+        }
+        
+        public event _DAudioCaptureEvents_SampleBufferEventHandler SampleBuffer {
+            add {
+                lock (this) {
+                    if ((this.m_ConnectionPoint == null)) {
+                        Guid iid = typeof(_DAudioCaptureEvents).GUID;
+                        this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out this.m_ConnectionPoint);
+                        this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+                    }
+                    _DAudioCaptureEvents_SinkHelper sink = new _DAudioCaptureEvents_SinkHelper();
+                    int cookie;
+                    this.m_ConnectionPoint.Advise(sink, out cookie);
+                    sink.m_dwCookie = cookie;
+                    sink.m_SampleBufferDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sink);
+                }
+            }
+            remove {
+                lock (this) {
+                    if ((this.m_aEventSinkHelpers == null)) {
+                        return;
+                    }
+                    for (int i = 0; (i < this.m_aEventSinkHelpers.Count); i++) {
+                        _DAudioCaptureEvents_SinkHelper sink = ((_DAudioCaptureEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        if (((sink.m_SampleBufferDelegate != null) && sink.m_SampleBufferDelegate.Equals(value))) {
+                            this.m_aEventSinkHelpers.RemoveAt(i);
+                            this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                            return;
+                        }
+                    }
+                }
+            }
+        }
+    }
+    
+    /// <summary>
     /// The type flags 38 are 32 + 4 + 2, that is FControl, FLicensed and FCanCreate. ClassInterface
     /// None means callers reach the object only through the interfaces it lists.
     /// </summary>
@@ -199,6 +250,8 @@ namespace AUDIOCAPTURELib {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(-552)]
         public virtual extern void AboutBox();
+        
+        public virtual extern event _DAudioCaptureEvents_SampleBufferEventHandler SampleBuffer;
     }
 
     /// <summary>
