@@ -22,7 +22,7 @@ namespace AUDIOCAPTURELib.Stubs
             new AudioCollectionStandIn(new[] { "Line In", "CD Audio", "Aux" }),
             new AudioCollectionStandIn(new[] { "Stereo Mix", "Wave Out Mix" }) };
         readonly AudioCollectionStandIn noPins = new AudioCollectionStandIn(new string[0]);
-        public readonly AudioCollectionStandIn PlaybackDevices = new AudioCollectionStandIn(new[] {
+        readonly AudioCollectionStandIn playbackDevices = new AudioCollectionStandIn(new[] {
             "Speakers (High Definition Audio Device)", "Headphones (USB Audio Device)" });
         public readonly AudioCollectionStandIn Profiles = new AudioCollectionStandIn(
             new[] { "Voice (mono, 16 Kbps)", "Music (stereo, 64 Kbps)", "Music (stereo, 128 Kbps)" },
@@ -63,8 +63,8 @@ namespace AUDIOCAPTURELib.Stubs
         public string GetAudioInputPinName(short iIndex) => InputPins.FindInputPinName(iIndex);
         public short FindInputPin(string strInputPinName) => InputPins.FindInputPin(strInputPinName);
         public string GetInputPinList() => string.Join("\n", InputPins.Names);
-        public short GetPlaybackDeviceCount() => (short)PlaybackDevices.Names.Length;
-        public string GetPlaybackDeviceName(short iIndex) => PlaybackDevices.FindDeviceName(iIndex);
+        public short GetPlaybackDeviceCount() => (short)playbackDevices.Names.Length;
+        public string GetPlaybackDeviceName(short iIndex) => playbackDevices.FindDeviceName(iIndex);
         public short GetWMVProfileCount() => (short)Profiles.Names.Length;
         public string GetWMVProfileName(short iIndex) => Profiles.FindWMVProfileName(iIndex);
         public short FindWMVProfile(string strProfile) => Profiles.FindWMVProfile(strProfile);
