@@ -99,7 +99,9 @@ namespace AUDIOCAPTURELib.Stubs
                     while (running && paused) Monitor.Wait(gate);
                     if (!running) return;
                 }
-                object buffer = samples.Skip(offset).Take(size).ToArray();
+                byte[] data = new byte[Math.Min(size, samples.Length - offset)];
+                Buffer.BlockCopy(samples, offset, data, 0, data.Length);
+                object buffer = data;
                 object[] advised;
                 lock (sinks) advised = sinks.Values.ToArray();
                 foreach (_DAudioCaptureEvents sink in advised) sink.SampleBuffer(ref buffer);
