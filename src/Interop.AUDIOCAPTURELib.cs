@@ -28,9 +28,9 @@ namespace AUDIOCAPTURELib {
         /// back to the native caller. With several handlers attached, each one sees the value left
         /// by the one before it.
         /// </summary>
-        public void SampleBuffer(ref object a) {
+        public void SampleBuffer(ref object pBuffer) {
             if ((this.m_SampleBufferDelegate != null)) {
-                this.m_SampleBufferDelegate(ref a);
+                this.m_SampleBufferDelegate(ref pBuffer);
                 return;
             }
         }
