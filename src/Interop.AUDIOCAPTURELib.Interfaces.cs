@@ -4,10 +4,10 @@ namespace AUDIOCAPTURELib
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Dispatch-only interface (InterfaceType 2): every call goes through IDispatch by DispId, so
+    /// Dispatch-only interface: every call goes through IDispatch by DispId, so
     /// each DispId must match the control's type library; method order here does not matter.
     /// </summary>
-    [ComImport, TypeLibType((short) 4112), Guid("A311D14D-9EE5-4132-885B-BA6BAD10C476"), InterfaceType((short) 2)]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable), Guid("A311D14D-9EE5-4132-885B-BA6BAD10C476"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _DAudioCapture
     {
         [DispId(23)]
@@ -97,7 +97,7 @@ namespace AUDIOCAPTURELib
     /// <summary>
     /// Event source interface; the control calls SampleBuffer by DispId 1 for each captured buffer.
     /// </summary>
-    [ComImport, TypeLibType((short) 4096), Guid("833256F1-7EB6-4FF2-A3F2-4A7313F622AA"), InterfaceType((short) 2)]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("833256F1-7EB6-4FF2-A3F2-4A7313F622AA"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _DAudioCaptureEvents
     {
         /// <summary>

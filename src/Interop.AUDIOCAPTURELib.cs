@@ -96,12 +96,11 @@ namespace AUDIOCAPTURELib {
     }
     
     /// <summary>
-    /// The type flags 38 are 32 + 4 + 2, that is FControl, FLicensed and FCanCreate. ClassInterface
-    /// None means callers reach the object only through the interfaces it lists.
+    /// ClassInterface None means callers reach the object only through the interfaces it lists.
     /// </summary>
     [ComImport()]
     [Guid("25B6AD70-DD2A-4DCE-ACF4-8D837AB2A939")]
-    [TypeLibType((short)38)]
+    [TypeLibType(TypeLibTypeFlags.FControl | TypeLibTypeFlags.FLicensed | TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("AUDIOCAPTURELib._DAudioCaptureEvents\0\0")]
     public class AudioCaptureClass : _DAudioCapture, AudioCapture, _DAudioCaptureEvents_Event {
@@ -289,12 +288,12 @@ namespace AUDIOCAPTURELib {
         
         /// <summary>
         /// DispId -4 is the standard DISPID_NEWENUM. The custom marshaler turns the native
-        /// IEnumVARIANT into an IEnumerator, which lets foreach work on the collection. TypeLibFunc
-        /// 1 (FRestricted) hides the member from scripting clients.
+        /// IEnumVARIANT into an IEnumerator, which lets foreach work on the collection.
+        /// FRestricted hides the member from scripting clients.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(-4)]
-        [TypeLibFunc(((short)(1)))]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler" +
             ", CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d5" +
             "0a3a")]
@@ -302,12 +301,11 @@ namespace AUDIOCAPTURELib {
     }
     
     /// <summary>
-    /// Type flags 2 is FCanCreate. The members repeat the interface DispIds and must stay in step
-    /// with IWMVProfiles.
+    /// The members repeat the interface DispIds and must stay in step with IWMVProfiles.
     /// </summary>
     [ComImport()]
     [Guid("26962A81-708E-4BE8-9A67-D2F835C3FF59")]
-    [TypeLibType((short)2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
     public class WMVProfilesClass : IWMVProfiles, WMVProfiles, System.Collections.IEnumerable {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
@@ -326,7 +324,7 @@ namespace AUDIOCAPTURELib {
         
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(-4)]
-        [TypeLibFunc(((short)(1)))]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler" +
             ", CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d5" +
             "0a3a")]
@@ -354,7 +352,7 @@ namespace AUDIOCAPTURELib {
         
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(-4)]
-        [TypeLibFunc(((short)(1)))]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler" +
             ", CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d5" +
             "0a3a")]
@@ -366,7 +364,7 @@ namespace AUDIOCAPTURELib {
     /// </summary>
     [ComImport()]
     [Guid("4CAF73D2-A129-45D4-8776-391061ABEF72")]
-    [TypeLibType((short)2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
     public class AudioDevicesClass : IAudioDevices, AudioDevices, System.Collections.IEnumerable {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
@@ -380,7 +378,7 @@ namespace AUDIOCAPTURELib {
         
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(-4)]
-        [TypeLibFunc(((short)(1)))]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler" +
             ", CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d5" +
             "0a3a")]
@@ -392,7 +390,7 @@ namespace AUDIOCAPTURELib {
     /// </summary>
     [ComImport()]
     [Guid("D2581909-B74F-4985-8D24-02AEBA20263E")]
-    [TypeLibType((short)2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
     public class AudioInputPinsClass : IAudioInputPins, AudioInputPins, System.Collections.IEnumerable {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
@@ -406,7 +404,7 @@ namespace AUDIOCAPTURELib {
         
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(-4)]
-        [TypeLibFunc(((short)(1)))]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler" +
             ", CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d5" +
             "0a3a")]
@@ -433,7 +431,7 @@ namespace AUDIOCAPTURELib {
         
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(-4)]
-        [TypeLibFunc(((short)(1)))]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler" +
             ", CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d5" +
             "0a3a")]
